@@ -1,5 +1,4 @@
 using System;
-using Garleza.ElUids;
 
 namespace Garleza.ElUids.Example
 {
